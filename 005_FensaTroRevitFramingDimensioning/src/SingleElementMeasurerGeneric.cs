@@ -1,0 +1,45 @@
+using Autodesk.Revit.DB;
+using FensaTro.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
+using FensaTro.Revit.FramingDimensioning.DataAccess.Repositories;
+using FensaTro.ElementExtentions;
+using System.Collections.Generic;
+using FensaTro.Common.ValueProviders.Implementations;
+
+namespace FensaTro.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasurers
+{
+    /// <summary>
+    /// Measures one element per call under a single rule and dimension style.
+    /// </summary>
+    public class SingleElementMeasurerGeneric : IElementMeasurer<Element> {
+        private DocumentContainer _docH;
+        private ElementMeasureRule _measurementRule;
+        private DimensionTypesRepository _dimensionTypeProvider;
+        private View _view;
+        public SingleElementMeasurerGeneric( DocumentContainer docH, ElementMeasureRule rule, DimensionTypesRepository dimensionTypeProvider, View view ) {
+            _docH = docH;
+            _measurementRule = rule;
+            _dimensionTypeProvider = dimensionTypeProvider;
+            _view = view;
+        }
+        public IEnumerable<Dimension> Measure ( Element item ) {
+            IList<Dimension> dimensions = null;
+            // A null element skips all work and the method returns null rather than an empty
+            // sequence.
+            if (item != null) {
+                ElementMeasurerGeneric _measurer = null;
+                // With no view given, the measurer is built from the document alone and works in
+                // the current view; otherwise the given view is wrapped as its fixed provider.
+                if (_view != null) {
+                    _measurer = new ElementMeasurerGeneric(_docH.UiDoc, new QuickProvider<View>(_view));
+                } else {
+                    _measurer = new ElementMeasurerGeneric(_docH.UiDoc);
+                }
+                // The dimension type is set on the measurer's dimensioner before measuring, so the
+                // annotations it creates use the style named by the rule.
+                _measurer.Dimensioner.DimensionType = _dimensionTypeProvider.GetDimensionType(_measurementRule.DimensionType.Id);
+                dimensions = _measurer.MeasureElement(item, _measurementRule, _view);
+            }
+            return dimensions;
+        }
+    }
+}

@@ -1,0 +1,19 @@
+namespace FensaTro.Revit.SmartSheets.Classes
+{
+    public class StringEndNumber
+    {
+        public int Index { get; set; }
+        public string? Number { get; set; }
+        public int OriginalNumberLength { get; set; }
+        /// <summary>
+        /// Gives at most two zeros: original length 4 and number 7 give "00", not "000".
+        /// </summary>
+        public string GetStringToPad(int number)
+        {
+            string mod = number.ToString();
+            if (OriginalNumberLength - mod.Length == 1) return "0";
+            if (OriginalNumberLength - mod.Length > 1) return "00";
+            return "";
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace FensaTro.Utilities.Regression
+{
+    /// <summary>
+    /// Curve model used to fit data.
+    /// </summary>
+    public enum RegressionType
+    {
+        Linear,
+        Logarithmic,
+        Power
+    }
+}
