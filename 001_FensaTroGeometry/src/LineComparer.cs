@@ -3,7 +3,6 @@ using System.Runtime.InteropServices.ComTypes;
 
 using Autodesk.Revit.DB;
 
-using FensaTro.CollectionExtensions;
 using FensaTro.Utilities;
 
 namespace FensaTro.Geometry

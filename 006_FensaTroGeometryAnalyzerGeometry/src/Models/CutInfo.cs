@@ -1,0 +1,10 @@
+namespace FensaTro.GeometryAnalyzer.Models
+{
+    public class CutInfo
+    {
+    }
+
+    public class FaceInfo
+    {
+    }
+}
