@@ -1,0 +1,8 @@
+namespace FensaTro.Wpf.Common;
+
+/// <summary>
+/// Created by the preloader only so that this assembly is loaded.
+/// </summary>
+public class Preload
+{
+}
