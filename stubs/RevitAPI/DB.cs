@@ -70,6 +70,7 @@ namespace Autodesk.Revit.DB
         private readonly Dictionary<string, Parameter> _parameters = new();
         public Element() { Id = new ElementId(_nextId++); }
         public ElementId Id { get; }
+        public string UniqueId { get; } = Guid.NewGuid().ToString();
         public string Name { get; set; }
         public Document Document { get; set; }
         public Parameter LookupParameter(string name) => _parameters.TryGetValue(name, out var p) ? p : null;

@@ -13,6 +13,8 @@ namespace FensaTro.Utilities.SerializationUtils
             new XmlSerializer(obj.GetType()).Serialize(stream, obj);
         }
 
+        public static object DeserializeXmlText(Type type, string xml) => new XmlSerializer(type).Deserialize(new StringReader(xml));
+
         public static object DeserializeXml(Type type, string path) => DeserializeXml(type, path, false, false);
 
         /// <summary>

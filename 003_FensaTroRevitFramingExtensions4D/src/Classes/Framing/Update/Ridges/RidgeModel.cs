@@ -1,11 +1,4 @@
-using FensaTro.Revit.FramingDimensioning.Paths.BasePaths.Data;
-using FensaTro.Revit.FramingExtensions4D.Classes.AppSettings;
-using FensaTro.Revit.FramingExtensions4D.Classes.Framing.Geometry;
-using FensaTro.Revit.FramingExtensions4D.Classes.Framing.Update.Connection.Base;
-using FensaTro.Revit.FramingExtensions4D.Classes.Framing.Update.Connection.Base.Data;
-using FensaTro.Revit.FramingExtensions4D.Classes.Framing.Update.Ridges.Calculation;
 using FensaTro.Revit.FramingExtensions4D.Classes.Joins.CustomFramingJoins.Model;
-using Autodesk.Revit.DB;
 
 namespace FensaTro.Revit.FramingExtensions4D.Classes.Framing.Update.Ridges
 {

@@ -1,0 +1,8 @@
+namespace FensaTro.Revit.FramingExtensions4D.Classes.DataClasses.Opening
+{
+    public enum EndLengthenType
+    {
+        AutoCalculatedFromProfile,
+        ExternallyLengthenedByOtherElements
+    }
+}

@@ -1,0 +1,9 @@
+namespace FensaTro.Revit.FramingExtensions4D.Classes.DataClasses
+{
+    /// <summary>
+    /// A ridge of a roof frame.
+    /// </summary>
+    public class Ridge
+    {
+    }
+}
