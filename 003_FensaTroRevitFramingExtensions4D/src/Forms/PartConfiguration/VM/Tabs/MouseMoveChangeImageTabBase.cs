@@ -29,6 +29,13 @@ namespace FensaTro.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
             WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction) : base(addTabAction, removeTabAction)
         {
         }
+        public MouseMoveChangeImageTabBase(
+            WeakAction<TreeViewTabProviderWithAddRemove> addTabAction,
+            WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction,
+            WeakFunc<bool> canAddTab,
+            WeakFunc<bool> canRemoveTab) : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+        {
+        }
         /// <summary>
         /// Derived constructors call this only after setting BaseImagePath and BaseImageName. With
         /// both still empty the pictures would be just "_3D.png" and "_2D.png".

@@ -1,15 +1,11 @@
 using FensaTro.CommonControls.UI.TreeConfiguration.Classes;
-using FensaTro.Revit.FramingDimensioning.Classes.Framing;
-using FensaTro.Revit.FramingDimensioning.ViewModel.Interfaces;
-using FensaTro.Revit.FramingDimensioning.ViewModel.Tabs;
-using FensaTro.Revit.FramingExtensions4D.Classes.Models;
-using FensaTro.Revit.FramingExtensions4D.Classes.Registers;
 using FensaTro.Wpf.Extensions.EventsHandlers.WeakAction;
 using Autodesk.Revit.DB;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Controls;
 using FensaTro.Revit.FramingExtensions4D.Classes.Utils;
+using FensaTro.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 
 namespace FensaTro.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
 {

@@ -4,6 +4,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Controls;
 using FensaTro.Revit.FramingExtensions4D.Classes.Utils;
+using FensaTro.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 
 namespace FensaTro.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
 {

@@ -1,4 +1,3 @@
-using System.Text.Json;
 using FensaTro.CommonControls.UI.TreeConfiguration.Classes;
 using FensaTro.Wpf.Extensions.EventsHandlers.WeakAction;
 
