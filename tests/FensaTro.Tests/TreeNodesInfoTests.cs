@@ -34,7 +34,7 @@ public class TreeNodesInfoTests : System.IDisposable
 
         var floor = new TreeNodesInfoVM(FrameHostType.FloorFrame);
         Assert.Equal((FrameHostType.FloorFrame, Tree + "FloorFrame\\Common_Settings.png", Tree + "FloorFrame\\Noging.png"), (floor.Ft, floor.CommonSettings.ResourceImage, floor.Nogging.ResourceImage));
-        Assert.Equal(("FloorOpeningFrame", "FloorNogging", "Bridging", "FloorWallFrame"), (floor.WallFraming.PreviewResourceImage, floor.Nogging.PreviewResourceImage, floor.Nogging2.PreviewResourceImage, floor.CommonSettings.PreviewResourceImage));
+        Assert.Equal(("FloorOpeningFrame", "FloorWindowFraming", "FloorNogging", "Bridging", "FloorWallFrame"), (floor.WallFraming.PreviewResourceImage, floor.WindowFraming.PreviewResourceImage, floor.Nogging.PreviewResourceImage, floor.Nogging2.PreviewResourceImage, floor.CommonSettings.PreviewResourceImage));
         Assert.Equal(("Ridge Beam", "Details on Beams", false, false), (floor.Ridge.DisplayName, floor.DetailsOnStud.DisplayName, floor.LConnection.IsVisible, floor.DoorFraming.IsVisible));
 
         GLOBAL_STATE.FRAME_HOST_TYPE = FrameHostType.RoofFrame;

@@ -115,7 +115,7 @@ namespace FensaTro.Revit.FramingExtensions4D.Forms
             FramingLocalizationUtils.GetString("globalCaptionWindowFraming"),
             TREE_IMAGE_ROOT + "Window_Framing.png",
             "WindowFraming",
-            TREE_IMAGE_ROOT + "Window_Framing.png");
+            "WindowFraming");
         TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM(
             FramingLocalizationUtils.GetString("globalCaptionDoorFraming"),
             TREE_IMAGE_ROOT + "Door_Framing.png",

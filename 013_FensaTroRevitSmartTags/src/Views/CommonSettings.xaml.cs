@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using FensaTro.Revit.SmartTags.ViewModels;
 
 namespace FensaTro.Revit.SmartTags.Views;
 
