@@ -14,16 +14,10 @@ using Xunit;
 namespace FensaTro.Tests;
 
 [Collection(SharedState.Name)]
-public class PartConfigurationTabsTests : System.IDisposable
+public class PartConfigurationTabsTests : FramingStateReset
 {
     private const string Root = "pack://application:,,,/FensaTro.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\";
 
-    public void Dispose()
-    {
-        GLOBAL_STATE.FRAME_HOST_TYPE = FrameHostType.WallFrame;
-        GLOBAL_STATE.MATERIAL_TYPE = StructuralMaterialType.Wood;
-        ConfigAppDomain.SetValue(ConfigAppDomain.DesiredLanguageDomainKey, null);
-    }
 
     [Theory]
     [InlineData(FrameHostType.WallFrame, StructuralMaterialType.Wood, "Images")]

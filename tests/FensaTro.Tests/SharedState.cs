@@ -33,3 +33,15 @@ public abstract class TempAppData : IDisposable
         Directory.Delete(Root, true);
     }
 }
+
+/// <summary>Puts the framing tool's global state and the desired language back after a test.</summary>
+public abstract class FramingStateReset : IDisposable
+{
+    public void Dispose()
+    {
+        Revit.FramingExtensions4D.GLOBAL_STATE.FRAME_HOST_TYPE = Revit.FramingExtensions4D.Classes.DataClasses.FrameHostType.WallFrame;
+        Revit.FramingExtensions4D.GLOBAL_STATE.MATERIAL_TYPE = Autodesk.Revit.DB.Structure.StructuralMaterialType.Wood;
+        Revit.FramingExtensions4D.GLOBAL_SETTINGS.OPEN_ALL_TREE = false;
+        Utilities.AppDomainUtils.ConfigAppDomain.SetValue(Utilities.AppDomainUtils.ConfigAppDomain.DesiredLanguageDomainKey, null);
+    }
+}

@@ -14,16 +14,9 @@ using Xunit;
 namespace FensaTro.Tests;
 
 [Collection(SharedState.Name)]
-public class TreeNodesInfoTests : System.IDisposable
+public class TreeNodesInfoTests : FramingStateReset
 {
     private const string Tree = "pack://application:,,,/FensaTro.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\";
-
-    public void Dispose()
-    {
-        GLOBAL_STATE.FRAME_HOST_TYPE = FrameHostType.WallFrame;
-        GLOBAL_STATE.MATERIAL_TYPE = StructuralMaterialType.Wood;
-        GLOBAL_SETTINGS.OPEN_ALL_TREE = false;
-    }
 
     [Fact]
     public void WallFloorAndRoofInfos()
