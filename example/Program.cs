@@ -20,7 +20,6 @@ namespace FensaTro.Example
         public static void Main(string[] args)
         {
             ConfigAppDomain.InitAppDomain("en", "FensaTro", "FRAMING", "", "Framing 4D");
-            ConfigAppDomain.SetDesiredLanguage(args.FirstOrDefault());
 
             var settings = new SmartAssembliesSettingsVM();
             var window = new SmartAssembliesTreeWindowVM(settings) { ProjectDocument = new Document() };

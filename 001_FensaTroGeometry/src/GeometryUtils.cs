@@ -28,14 +28,13 @@ namespace FensaTro.Geometry
 	public static class LineUtils
 	{
 		/// <summary>
-		/// Same end points, in either order.
+		/// Same start point and same end point, within the tolerance.
 		/// </summary>
 		public static bool AreLinesEqual( Line x, Line y )
 		{
 			XYZ x0 = CurveUtils.GetEndPoint( x, 0 ), x1 = CurveUtils.GetEndPoint( x, 1 );
 			XYZ y0 = CurveUtils.GetEndPoint( y, 0 ), y1 = CurveUtils.GetEndPoint( y, 1 );
-			return ( PointUtils.IsTwoPointsEqual( x0, y0 ) && PointUtils.IsTwoPointsEqual( x1, y1 ) )
-				|| ( PointUtils.IsTwoPointsEqual( x0, y1 ) && PointUtils.IsTwoPointsEqual( x1, y0 ) );
+			return PointUtils.IsTwoPointsEqual( x0, y0 ) && PointUtils.IsTwoPointsEqual( x1, y1 );
 		}
 	}
 }

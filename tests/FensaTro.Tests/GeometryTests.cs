@@ -12,11 +12,13 @@ public class GeometryTests
     private static Line L(double x0, double x1) => Line.CreateBound(new XYZ(x0, 0, 0), new XYZ(x1, 1, 0));
 
     [Fact]
-    public void LineComparerMatchesLinesBySameEndPointsInEitherOrder()
+    public void LineComparerMatchesLinesBySameEndPointsInOrderButNotReversed()
     {
         var comparer = new LineComparer();
         Assert.True(comparer.Equals(L(0, 2), L(0, 2)));
-        Assert.True(comparer.Equals(L(0, 2), Line.CreateBound(new XYZ(2, 1, 0), new XYZ(0, 0, 0))));
+        var reversed = Line.CreateBound(new XYZ(2, 1, 0), new XYZ(0, 0, 0));
+        Assert.False(comparer.Equals(L(0, 2), reversed));
+        Assert.Equal(2, new HashSet<Line>(new[] { L(0, 2), reversed }, comparer).Count);
         Assert.False(comparer.Equals(L(0, 2), L(0, 3)));
         Assert.Equal(comparer.GetHashCode(L(0, 2)), comparer.GetHashCode(L(0, 2)));
         Assert.NotEqual(comparer.GetHashCode(L(0, 2)), comparer.GetHashCode(L(0, 3)));

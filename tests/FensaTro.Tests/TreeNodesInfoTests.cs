@@ -129,7 +129,7 @@ public class TreeNodesInfoTests : FramingStateReset
         header.RuleParameters.Add(new RuleParameterExtended { ValueObject = joined });
         joined.Add(new DoubleTabOpeningRuleParameterProviderBase { TAG = "T", StudsType = StudType.KingStud, RuleParameters = { new RuleParameterExtended { ValueObject = nested } } });
         var tab = Tab("WindowFraming");
-        foreach (var item in new IRuleParameterExtendedProvider[] { Item("T", StudType.KingStud), Item("T", StudType.INVALID), Item("CustomDisplayName", StudType.KingStud),
+        foreach (var item in new IRuleParameterExtendedProvider[] { Item("T", StudType.KingStud), Item("T", StudType.BottomCripleStud), Item("T", StudType.INVALID), Item("CustomDisplayName", StudType.KingStud),
                      new NoggingInfoVM { StudsType = StudType.NoggingStud, Index = 0 }, new NoggingInfoVM { StudsType = StudType.NoggingStud, Index = 3 }, new NoggingBlockVm { StudsType = StudType.NoggingStud, Index = 1 }, header })
             tab.RuleParamProvider.Add(item);
         var excluded = Tab("VerHoleElements");
@@ -137,7 +137,7 @@ public class TreeNodesInfoTests : FramingStateReset
 
         new TreeNodesInfoVM(FrameHostType.WallFrame).SetTabNames(new ObservableCollectionEx<NameIRuleParameterProviderExtended> { tab, excluded, null }, StructuralMaterialType.Wood);
 
-        Assert.Equal(new[] { "King Stud", "Group", "old", "Nogging Stud", "Nogging Stud IV", "Nogging Stud 2", "Custom" }, tab.RuleParamProvider.Select(i => i.DisplayName));
+        Assert.Equal(new[] { "King Stud", "Bottom Cripple Stud", "Group", "old", "Nogging Stud", "Nogging Stud IV", "Nogging Stud 2", "Custom" }, tab.RuleParamProvider.Select(i => i.DisplayName));
         Assert.Equal(new[] { "Top Stud", "old", "Nogging Stud II", "King Stud" }, joined.Where(i => i != null).Select(i => i.DisplayName));
         Assert.Equal("old", nested[0].DisplayName);
         Assert.Equal("old", excluded.RuleParamProvider[0].DisplayName);
