@@ -53,6 +53,12 @@ public class ApplicationDataTests : TempAppData
         File.WriteAllText(expected, "x");
         GetFileName(@"sub\a:b.txt", true);
         Assert.False(File.Exists(expected));
+
+        string folder = Path.Combine(Root, "base");
+        Directory.CreateDirectory(folder);
+        File.WriteAllText(GetFileNameInFolder(@"sub\c.txt", folder, FileExistsAction.AddIndex), "x");
+        Assert.True(File.Exists(Path.Combine(folder, "sub", "c.txt")));
+        Assert.Equal(Path.Combine(folder, "sub", "c1.txt"), GetFileNameInFolder(@"sub\c.txt", folder, FileExistsAction.AddIndex));
     }
 
     [Fact]

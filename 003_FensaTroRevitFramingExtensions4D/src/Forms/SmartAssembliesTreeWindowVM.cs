@@ -94,7 +94,6 @@ namespace FensaTro.Revit.FramingExtensions4D.Forms
             catch { }
 
             _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
-            _sas.VisibilityMainElement.PropertyChanged += this._sas.VisibilityMainElement.SettingsChangeed;
             _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed;
 
             // Only the priority entries in the list at this moment get subscribed. Entries added

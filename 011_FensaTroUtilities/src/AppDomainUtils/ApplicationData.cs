@@ -278,9 +278,8 @@ namespace FensaTro.Utilities.AppDomainUtils
         {
             string folder = Folder;
 
-            // The subfolders in FileName are created only when Folder itself was missing; an
-            // existing Folder skips this step.
-            if (!Directory.Exists(folder))
+            // Folder and the subfolders in FileName are created when the file's folder is missing.
+            if (!Directory.Exists(FPath.Combine(folder, FPath.GetDirectoryName(FileName))))
             {
                 Directory.CreateDirectory(folder);
                 // The last segment is the file itself, so the loop stops one short and creates
@@ -318,7 +317,7 @@ namespace FensaTro.Utilities.AppDomainUtils
                             do
                             {
                                 string f = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-                                Filename2Return = Path.Combine(folder, f);
+                                Filename2Return = Path.Combine(folder, Path.GetDirectoryName(FileName), f);
                                 i++;
                             } while (File.Exists(Filename2Return));
                         }
@@ -328,7 +327,7 @@ namespace FensaTro.Utilities.AppDomainUtils
                         do
                         {
                             string f = Path.GetFileNameWithoutExtension(FileName) + j.ToString() + Path.GetExtension(FileName);
-                            Filename2Return = Path.Combine(folder, f);
+                            Filename2Return = Path.Combine(folder, Path.GetDirectoryName(FileName), f);
                             j++;
                         } while (File.Exists(Filename2Return));
                         break;
@@ -422,7 +421,7 @@ namespace FensaTro.Utilities.AppDomainUtils
                             do
                             {
                                 string f = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-                                Filename2Return = Path.Combine(folder, f);
+                                Filename2Return = Path.Combine(folder, Path.GetDirectoryName(FileName), f);
                                 i++;
                             } while (File.Exists(Filename2Return));
                         }
@@ -432,7 +431,7 @@ namespace FensaTro.Utilities.AppDomainUtils
                         do
                         {
                             string f = Path.GetFileNameWithoutExtension(FileName) + j.ToString() + Path.GetExtension(FileName);
-                            Filename2Return = Path.Combine(folder, f);
+                            Filename2Return = Path.Combine(folder, Path.GetDirectoryName(FileName), f);
                             j++;
                         } while (File.Exists(Filename2Return));
                         break;
@@ -561,7 +560,7 @@ namespace FensaTro.Utilities.AppDomainUtils
                             do
                             {
                                 string f = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-                                Filename2Return = Path.Combine(folder, f);
+                                Filename2Return = Path.Combine(folder, Path.GetDirectoryName(FileName), f);
                                 i++;
                             } while (File.Exists(Filename2Return));
                         }
@@ -571,7 +570,7 @@ namespace FensaTro.Utilities.AppDomainUtils
                         do
                         {
                             string f = Path.GetFileNameWithoutExtension(FileName) + j.ToString() + Path.GetExtension(FileName);
-                            Filename2Return = Path.Combine(folder, f);
+                            Filename2Return = Path.Combine(folder, Path.GetDirectoryName(FileName), f);
                             j++;
                         } while (File.Exists(Filename2Return));
                         break;
@@ -683,8 +682,8 @@ namespace FensaTro.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// Any exception, including one from path resolution, gives null, so a bad file and a
-        /// missing one look the same to the caller.
+        /// With catchExceptions any exception, including one from path resolution, gives null, so a
+        /// bad file and a missing one look the same to the caller; without it the exception is thrown.
         /// </summary>
         public static object DeserializeXml(Type oSerializationClass, string sFileName, bool catchExceptions)
         {
@@ -699,7 +698,7 @@ namespace FensaTro.Utilities.AppDomainUtils
                 else
                     return null;
             }
-            catch (Exception)
+            catch (Exception) when (catchExceptions)
             {
             }
 

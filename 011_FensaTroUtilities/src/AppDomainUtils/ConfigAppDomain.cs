@@ -223,8 +223,7 @@ namespace FensaTro.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// The URL defaults to an empty string, so the null check does not stop an empty link from
-        /// being opened.
+        /// Opens the stored help URL; nothing is opened while none is stored.
         /// </summary>
         public static void ShowHelp()
         {
@@ -232,7 +231,7 @@ namespace FensaTro.Utilities.AppDomainUtils
             {
                 string vHelpURL = GetHelpUrl();
 
-                if (vHelpURL != null)
+                if (!string.IsNullOrEmpty(vHelpURL))
                 {
                     Ac.Gui.Controls.HttpLinkLauncher.OpenLink(vHelpURL);
                 }

@@ -10,15 +10,14 @@ namespace FensaTro.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
     {
         public SheathingNestingView()
         {
-            // Any exception from loading the XAML is discarded, so construction always completes,
-            // possibly with named controls still null.
+            // An exception from loading the XAML is passed on to the caller.
             try
             {
                 InitializeComponent();    
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
     }
