@@ -48,18 +48,18 @@ public class FramingClassesTests
     {
         var record = new OriginalTypeInfoNotFoundInCurrentProject("Family", "Type", "uid", 1, 2);
         var same = new SerializedType { TypeFamilyName = "Family", TypeName = "Type", TypeUID = "uid", Width = 5, Depth = 6 };
-        Assert.True(record.IsEqaulTo(same));
-        Assert.True(record.IsEqaulTo((CommonTypeInfoBase)same));
-        Assert.True(new OriginalTypeInfoNotFoundInCurrentProject(same).IsEqaulTo(same));
+        Assert.True(record.IsEqualTo(same));
+        Assert.True(record.IsEqualTo((CommonTypeInfoBase)same));
+        Assert.True(new OriginalTypeInfoNotFoundInCurrentProject(same).IsEqualTo(same));
         foreach (var other in new[] { new SerializedType { TypeFamilyName = "F2", TypeName = "Type", TypeUID = "uid" },
                      new SerializedType { TypeFamilyName = "Family", TypeName = "T2", TypeUID = "uid" },
                      new SerializedType { TypeFamilyName = "Family", TypeName = "Type", TypeUID = "u2" } })
         {
-            Assert.False(record.IsEqaulTo(other));
-            Assert.False(record.IsEqaulTo((CommonTypeInfoBase)other));
+            Assert.False(record.IsEqualTo(other));
+            Assert.False(record.IsEqualTo((CommonTypeInfoBase)other));
         }
-        Assert.False(record.IsEqaulTo((SerializedType)null));
-        Assert.False(record.IsEqaulTo((CommonTypeInfoBase)null));
+        Assert.False(record.IsEqualTo((SerializedType)null));
+        Assert.False(record.IsEqualTo((CommonTypeInfoBase)null));
     }
 
     private class StudFilter : ISelectionFilter

@@ -40,8 +40,7 @@ namespace FensaTro.Revit.FramingExtensions4D.Forms
                     // earliest in the list decides the picture.
                     var p = settings.DimesnionPrioritys.Priority.Find(x => x.IsSelected == true);
                     if (p != null) {
-                        var itm = p.Item;
-                        switch (itm)
+                        switch (p.Item)
                         {
                             case DimensionableItemType.Unknown:
                                 break;

@@ -101,16 +101,16 @@ namespace FensaTro.Revit.FramingExtensions4D.Forms
             _sas.DimesnionPrioritys.Priority.ForEach(x => { x.PropertyChanged += SettingsChangeed; });
             _sas.DimesnionPrioritys.NotePositioningSettings.PropertyChanged += SettingsChangeed;
 
-            // The subscriptions are made before the tree is built. TestInit ends with a refresh,
+            // The subscriptions are made before the tree is built. InitTreeNodes ends with a refresh,
             // so each tab opens with pictures that match the current settings.
-            TestInit();
+            InitTreeNodes();
         }
 
         /// <summary>
         /// Builds the four tree nodes in display order. Each tab provider instance belongs to
         /// exactly one node.
         /// </summary>
-        private void TestInit()
+        private void InitTreeNodes()
         {        
             CommonDimensioningInViewTabProvider t1 = new CommonDimensioningInViewTabProvider();
             DimensioningRulesTabProvider t2 = new DimensioningRulesTabProvider();
@@ -140,9 +140,9 @@ namespace FensaTro.Revit.FramingExtensions4D.Forms
             TP31.ImageResourceName = "pack://application:,,,/FensaTro.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\DimensioningPriority.png";
             TreeNodes.Add(TP31);
             
-            NotePositioningTabProvider trovider = new NotePositioningTabProvider();            
+            NotePositioningTabProvider tp41 = new NotePositioningTabProvider();            
             string n4 = "Note Positioning";
-            var T41 = new ObservableCollectionEx<ITreeViewTabProvider>() { trovider };
+            var T41 = new ObservableCollectionEx<ITreeViewTabProvider>() { tp41 };
             var TP41 = new TreeViewNodeProvider(n4, T41,"DimPriority");
             TP41.ImageResourceName = "pack://application:,,,/FensaTro.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\NotePositioning.png";
             TreeNodes.Add(TP41);

@@ -52,14 +52,14 @@ public class OriginalTypeInfoNotFoundInCurrentProject
     /// counts as the same type even when its dimensions differ. Strings are compared with ordinal,
     /// case-sensitive ==, so two null ids also match.
     /// </summary>
-    public bool IsEqaulTo(CommonTypeInfoBase commonTypeInfo)
+    public bool IsEqualTo(CommonTypeInfoBase commonTypeInfo)
     {
         return commonTypeInfo != null
                && commonTypeInfo.TypeName == TypeName
                && commonTypeInfo.TypeFamilyName == TypeFamilyName
                && commonTypeInfo.TypeUID == TypeUID;
     }
-    public bool IsEqaulTo(SerializedType commonTypeInfo)
+    public bool IsEqualTo(SerializedType commonTypeInfo)
     {
         return commonTypeInfo is not null
                && commonTypeInfo.TypeName == TypeName
