@@ -11,12 +11,12 @@ namespace FensaTro.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasur
     /// Measures one element per call under a single rule and dimension style.
     /// </summary>
     public class SingleElementMeasurerGeneric : IElementMeasurer<Element> {
-        private DocumentContainer _docH;
+        private DocumentContainer _documentContainer;
         private ElementMeasureRule _measurementRule;
         private DimensionTypesRepository _dimensionTypeProvider;
         private View _view;
-        public SingleElementMeasurerGeneric( DocumentContainer docH, ElementMeasureRule rule, DimensionTypesRepository dimensionTypeProvider, View view ) {
-            _docH = docH;
+        public SingleElementMeasurerGeneric( DocumentContainer documentContainer, ElementMeasureRule rule, DimensionTypesRepository dimensionTypeProvider, View view ) {
+            _documentContainer = documentContainer;
             _measurementRule = rule;
             _dimensionTypeProvider = dimensionTypeProvider;
             _view = view;
@@ -26,18 +26,18 @@ namespace FensaTro.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasur
             // A null element skips all work and the method returns null rather than an empty
             // sequence.
             if (item != null) {
-                ElementMeasurerGeneric _measurer = null;
+                ElementMeasurerGeneric measurer = null;
                 // With no view given, the measurer is built from the document alone and works in
                 // the current view; otherwise the given view is wrapped as its fixed provider.
                 if (_view != null) {
-                    _measurer = new ElementMeasurerGeneric(_docH.UiDoc, new QuickProvider<View>(_view));
+                    measurer = new ElementMeasurerGeneric(_documentContainer.UiDoc, new QuickProvider<View>(_view));
                 } else {
-                    _measurer = new ElementMeasurerGeneric(_docH.UiDoc);
+                    measurer = new ElementMeasurerGeneric(_documentContainer.UiDoc);
                 }
                 // The dimension type is set on the measurer's dimensioner before measuring, so the
                 // annotations it creates use the style named by the rule.
-                _measurer.Dimensioner.DimensionType = _dimensionTypeProvider.GetDimensionType(_measurementRule.DimensionType.Id);
-                dimensions = _measurer.MeasureElement(item, _measurementRule, _view);
+                measurer.Dimensioner.DimensionType = _dimensionTypeProvider.GetDimensionType(_measurementRule.DimensionType.Id);
+                dimensions = measurer.MeasureElement(item, _measurementRule, _view);
             }
             return dimensions;
         }
