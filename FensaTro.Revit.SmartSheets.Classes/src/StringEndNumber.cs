@@ -10,9 +10,9 @@ namespace FensaTro.Revit.SmartSheets.Classes
         /// </summary>
         public string GetStringToPad(int number)
         {
-            string mod = number.ToString();
-            if (OriginalNumberLength - mod.Length == 1) return "0";
-            if (OriginalNumberLength - mod.Length > 1) return "00";
+            string numberText = number.ToString();
+            if (OriginalNumberLength - numberText.Length == 1) return "0";
+            if (OriginalNumberLength - numberText.Length > 1) return "00";
             return "";
         }
     }
