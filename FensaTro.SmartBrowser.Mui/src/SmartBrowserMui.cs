@@ -14,11 +14,7 @@ namespace FensaTro.SmartBrowser.Mui
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetString(string mlCode, string defaultValue = "")
         {
-            string returnValue;
-
-            returnValue = Ac.Mui.Localization.GetString(Assembly.GetExecutingAssembly(), mlCode, defaultValue);
-
-            return returnValue;
+            return Ac.Mui.Localization.GetString(Assembly.GetExecutingAssembly(), mlCode, defaultValue);
         }
 
         public static void SetControlsText(Control container)
