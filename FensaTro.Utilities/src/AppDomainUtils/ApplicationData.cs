@@ -55,8 +55,8 @@ namespace FensaTro.Utilities.AppDomainUtils
             string ApplicationData_ProductF66 = Properties.Resources.ApplicationData_ProductF66;
             string ApplicationData_SubProductF66 = Properties.Resources.ApplicationData_SubProductF66;
 
-            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductF66", ApplicationData_ProductF66); ;
-            string subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductF66", ApplicationData_SubProductF66); ;
+            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductF66", ApplicationData_ProductF66);
+            string subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductF66", ApplicationData_SubProductF66);
 
             // A value stored under the _HACK key overrides the sub-product folder, whichever
             // source supplied it.
@@ -95,7 +95,7 @@ namespace FensaTro.Utilities.AppDomainUtils
             string ApplicationDataFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
             string ApplicationData_ProductF66 = Properties.Resources.ApplicationData_ProductF66;
 
-            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductF66", ApplicationData_ProductF66); ;
+            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductF66", ApplicationData_ProductF66);
             string subProductFolder = toolName;
 
             string folder = System.IO.Path.Combine(productFolder, subProductFolder);
@@ -125,7 +125,7 @@ namespace FensaTro.Utilities.AppDomainUtils
             string ApplicationDataFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
             string ApplicationData_ProductF66 = Properties.Resources.ApplicationData_ProductF66;
 
-            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductF66", ApplicationData_ProductF66); ;
+            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductF66", ApplicationData_ProductF66);
 
             return FPath.Combine(ApplicationDataFolder, productFolder);
         }
@@ -145,7 +145,7 @@ namespace FensaTro.Utilities.AppDomainUtils
             string ApplicationData_ProductF66 = Properties.Resources.ApplicationData_ProductF66;
             string ApplicationData_SubProductF66 = Properties.Resources.ApplicationData_SubProductF66;
 
-            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductF66", ApplicationData_ProductF66); ;
+            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductF66", ApplicationData_ProductF66);
             string subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductF66", ApplicationData_SubProductF66);
 
             // These variants read the sub-product from the StaticFolder key, and that key's
@@ -189,7 +189,7 @@ namespace FensaTro.Utilities.AppDomainUtils
                 }
             }
 
-            string Filename2Return = folder2Return + "\\" + fileName; ;
+            string Filename2Return = folder2Return + "\\" + fileName;
             if (File.Exists(Filename2Return))
             {
                 switch (fileExistsAction)
@@ -340,7 +340,7 @@ namespace FensaTro.Utilities.AppDomainUtils
         public static string GetToolNameFolderName()
         {
             string ApplicationData_ProductF66 = Properties.Resources.ApplicationData_ProductF66;
-            return ConfigAppDomain.GetValue("ApplicationData_ProductF66", ApplicationData_ProductF66); ;
+            return ConfigAppDomain.GetValue("ApplicationData_ProductF66", ApplicationData_ProductF66);
         }
 
         /// <summary>
@@ -382,13 +382,13 @@ namespace FensaTro.Utilities.AppDomainUtils
 
             string ApplicationData_ProductF66 = Properties.Resources.ApplicationData_ProductF66;
 
-            string ApplicationData_ProductF66_ = ConfigAppDomain.GetValue("ApplicationData_ProductF66", ApplicationData_ProductF66); ;
+            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductF66", ApplicationData_ProductF66);
 
-            string folder = FPath.Combine(ApplicationDataFolder, ApplicationData_ProductF66_);
+            string folder = FPath.Combine(ApplicationDataFolder, productFolder);
 
             if (!Directory.Exists(folder))
             {
-                string[] strFolders = ApplicationData_ProductF66_.Split('\\');
+                string[] strFolders = productFolder.Split('\\');
                 string folderA = ApplicationDataFolder;
                 for (int i = 0; i < strFolders.Length; i++)
                 {
@@ -528,11 +528,8 @@ namespace FensaTro.Utilities.AppDomainUtils
         {
             string path = System.IO.Path.Combine(productFolder, subProductFolder);
 
-            string FilePath = GetFullPath(System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData),
+            return GetFullPath(System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData),
                 path), sFileName, FileExistsAction.None);
-
-
-            return FilePath;
         }
 
         /// <summary>
@@ -717,8 +714,7 @@ namespace FensaTro.Utilities.AppDomainUtils
 
         public static string GetFilePath(string sFileName)
         {
-            string FullPath = GetFileName(sFileName, false);
-            return FullPath;
+            return GetFileName(sFileName, false);
         }
 
         /// <summary>

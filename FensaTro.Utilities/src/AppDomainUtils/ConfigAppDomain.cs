@@ -16,7 +16,7 @@ namespace FensaTro.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF66.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF66.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -30,7 +30,7 @@ namespace FensaTro.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF66.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF66.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -46,7 +46,7 @@ namespace FensaTro.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("FensaTro.Domain.LibraryPath", "").ToString();
+                return GetValue("FensaTro.Domain.LibraryPath", "");
             }
             catch { }
 
@@ -58,7 +58,7 @@ namespace FensaTro.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch { }
 
@@ -184,7 +184,7 @@ namespace FensaTro.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF66.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF66.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -194,12 +194,12 @@ namespace FensaTro.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF66.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF66.ActiveFunction", "");
         }
 
         public static string GetComponentName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF66.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF66.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -209,7 +209,7 @@ namespace FensaTro.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF66.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF66.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -219,7 +219,7 @@ namespace FensaTro.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF66.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF66.ProgramDataForlder", "");
         }
 
         /// <summary>
