@@ -1,4 +1,5 @@
 using FensaTro.CommonControls.UI.TreeConfiguration.Classes;
+using FensaTro.Revit.FramingExtensions4D.Classes.DataClasses;
 using FensaTro.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using FensaTro.Wpf.Extensions.Base;
 using FensaTro.Wpf.Extensions.EventsHandlers.WeakAction;
@@ -67,8 +68,8 @@ namespace FensaTro.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 
         /// <summary>
         /// GLOBAL_STATE is read on every call, so a change of host type or tool shows at the next
-        /// hover or leave. Nonzero FRAME_HOST_TYPE picks ImagesFloorMetal or ImagesFloorWood, and
-        /// steel with zero picks ImagesM.
+        /// hover or leave. A host other than WallFrame picks ImagesFloorMetal or ImagesFloorWood, and
+        /// steel on WallFrame picks ImagesM.
         /// </summary>
         private string GetBaseImagePath()
         {
@@ -80,7 +81,7 @@ namespace FensaTro.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
                     "pack://application:,,,/FensaTro.Revit.FramingExtensions4D;component"
                     + "\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images";
 
-                if (GLOBAL_STATE.FRAME_HOST_TYPE != 0)
+                if (GLOBAL_STATE.FRAME_HOST_TYPE != FrameHostType.WallFrame)
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                     {
@@ -111,7 +112,7 @@ namespace FensaTro.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
             {
                 // Example: "...Resources\Images\Tabs\T\" becomes
                 // "...Resources\ImagesFloorWood\Tabs\T\" for a wood floor.
-                if (GLOBAL_STATE.FRAME_HOST_TYPE != 0)
+                if (GLOBAL_STATE.FRAME_HOST_TYPE != FrameHostType.WallFrame)
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                     {
@@ -139,7 +140,7 @@ namespace FensaTro.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
                             + "\\Forms\\PartConfiguration\\Resources\\ImagesM");
                 }
             }
-            // Wood with FRAME_HOST_TYPE zero uses BaseImagePath as given, in both branches.
+            // Wood on a WallFrame host uses BaseImagePath as given, in both branches.
             return this.BaseImagePath;
         }
 
