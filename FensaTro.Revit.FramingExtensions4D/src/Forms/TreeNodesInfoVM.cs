@@ -71,12 +71,12 @@ namespace FensaTro.Revit.FramingExtensions4D.Forms
             // icons replace the steel bridging icon. The steel icon stays only on wall hosts.
             if (ft != FrameHostType.WallFrame)
             {
-                string Ft_ = ft.ToString();
+                string hostFolder = ft.ToString();
                 // The folder is the enum name. For FrameHostType.RoofFrame this gives
                 // TREE_IMAGE_ROOT + "RoofFrame\Noging.png", which matches the folder GetRoofInfo
                 // uses.
-                _nogging.ResourceImage = TREE_IMAGE_ROOT + Ft_ + "\\Noging.png";
-                _nogging2.ResourceImage = TREE_IMAGE_ROOT + Ft_ + "\\ContinuousNoging.png";
+                _nogging.ResourceImage = TREE_IMAGE_ROOT + hostFolder + "\\Noging.png";
+                _nogging2.ResourceImage = TREE_IMAGE_ROOT + hostFolder + "\\ContinuousNoging.png";
             }
         }
 
@@ -424,22 +424,22 @@ namespace FensaTro.Revit.FramingExtensions4D.Forms
             info.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor");
 
 
-            string Ft_ = "Floor";
+            string hostPrefix = "Floor";
 
             // The prefix is prepended to the default preview name. For example, "OpeningFrame"
             // becomes "FloorOpeningFrame".
-            info.WallFraming.PreviewResourceImage = Ft_ + info.WallFraming.PreviewResourceImage;
-            info.WindowFraming.PreviewResourceImage = Ft_ + info.WindowFraming.PreviewResourceImage;
-            info.DoorFraming.PreviewResourceImage = Ft_ + info.DoorFraming.PreviewResourceImage;
-            info.OpeningFraming.PreviewResourceImage = Ft_ + info.OpeningFraming.PreviewResourceImage;
-            info.LConnection.PreviewResourceImage = Ft_ + info.LConnection.PreviewResourceImage;
-            info.TConnection.PreviewResourceImage = Ft_ + info.TConnection.PreviewResourceImage;
-            info.FConnection.PreviewResourceImage = Ft_ + info.FConnection.PreviewResourceImage;
-            info.VConnection.PreviewResourceImage = Ft_ + info.VConnection.PreviewResourceImage;
-            info.Ridge.PreviewResourceImage = Ft_ + info.Ridge.PreviewResourceImage;
-            info.Nogging.PreviewResourceImage = Ft_ + info.Nogging.PreviewResourceImage;
-            info.Nogging2.PreviewResourceImage = Ft_ + info.Nogging2.PreviewResourceImage;
-            info.VerticalNogging.PreviewResourceImage = Ft_ + info.VerticalNogging.PreviewResourceImage;
+            info.WallFraming.PreviewResourceImage = hostPrefix + info.WallFraming.PreviewResourceImage;
+            info.WindowFraming.PreviewResourceImage = hostPrefix + info.WindowFraming.PreviewResourceImage;
+            info.DoorFraming.PreviewResourceImage = hostPrefix + info.DoorFraming.PreviewResourceImage;
+            info.OpeningFraming.PreviewResourceImage = hostPrefix + info.OpeningFraming.PreviewResourceImage;
+            info.LConnection.PreviewResourceImage = hostPrefix + info.LConnection.PreviewResourceImage;
+            info.TConnection.PreviewResourceImage = hostPrefix + info.TConnection.PreviewResourceImage;
+            info.FConnection.PreviewResourceImage = hostPrefix + info.FConnection.PreviewResourceImage;
+            info.VConnection.PreviewResourceImage = hostPrefix + info.VConnection.PreviewResourceImage;
+            info.Ridge.PreviewResourceImage = hostPrefix + info.Ridge.PreviewResourceImage;
+            info.Nogging.PreviewResourceImage = hostPrefix + info.Nogging.PreviewResourceImage;
+            info.Nogging2.PreviewResourceImage = hostPrefix + info.Nogging2.PreviewResourceImage;
+            info.VerticalNogging.PreviewResourceImage = hostPrefix + info.VerticalNogging.PreviewResourceImage;
             info.Brace.PreviewResourceImage = info.Brace.PreviewResourceImage;
             return info;
         }
@@ -504,21 +504,21 @@ namespace FensaTro.Revit.FramingExtensions4D.Forms
 
             info.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor");
 
-            string Ft_ = "Roof";
+            string hostPrefix = "Roof";
 
             // For example, "OpeningFrame" becomes "RoofOpeningFrame".
-            info.WallFraming.PreviewResourceImage = Ft_ + info.WallFraming.PreviewResourceImage;
-            info.WindowFraming.PreviewResourceImage = Ft_ + info.WindowFraming.PreviewResourceImage;
-            info.DoorFraming.PreviewResourceImage = Ft_ + info.DoorFraming.PreviewResourceImage;
-            info.OpeningFraming.PreviewResourceImage = Ft_ + info.OpeningFraming.PreviewResourceImage;
-            info.LConnection.PreviewResourceImage = Ft_ + info.LConnection.PreviewResourceImage;
-            info.TConnection.PreviewResourceImage = Ft_ + info.TConnection.PreviewResourceImage;
-            info.FConnection.PreviewResourceImage = Ft_ + info.FConnection.PreviewResourceImage;
-            info.VConnection.PreviewResourceImage = Ft_ + info.VConnection.PreviewResourceImage;
-            info.Ridge.PreviewResourceImage = Ft_ + info.Ridge.PreviewResourceImage;
-            info.Nogging.PreviewResourceImage = Ft_ + info.Nogging.PreviewResourceImage;
-            info.Nogging2.PreviewResourceImage = Ft_ + info.Nogging2.PreviewResourceImage;
-            info.VerticalNogging.PreviewResourceImage = Ft_ + info.VerticalNogging.PreviewResourceImage;
+            info.WallFraming.PreviewResourceImage = hostPrefix + info.WallFraming.PreviewResourceImage;
+            info.WindowFraming.PreviewResourceImage = hostPrefix + info.WindowFraming.PreviewResourceImage;
+            info.DoorFraming.PreviewResourceImage = hostPrefix + info.DoorFraming.PreviewResourceImage;
+            info.OpeningFraming.PreviewResourceImage = hostPrefix + info.OpeningFraming.PreviewResourceImage;
+            info.LConnection.PreviewResourceImage = hostPrefix + info.LConnection.PreviewResourceImage;
+            info.TConnection.PreviewResourceImage = hostPrefix + info.TConnection.PreviewResourceImage;
+            info.FConnection.PreviewResourceImage = hostPrefix + info.FConnection.PreviewResourceImage;
+            info.VConnection.PreviewResourceImage = hostPrefix + info.VConnection.PreviewResourceImage;
+            info.Ridge.PreviewResourceImage = hostPrefix + info.Ridge.PreviewResourceImage;
+            info.Nogging.PreviewResourceImage = hostPrefix + info.Nogging.PreviewResourceImage;
+            info.Nogging2.PreviewResourceImage = hostPrefix + info.Nogging2.PreviewResourceImage;
+            info.VerticalNogging.PreviewResourceImage = hostPrefix + info.VerticalNogging.PreviewResourceImage;
             info.Brace.PreviewResourceImage = info.Brace.PreviewResourceImage;
             return info;
         }
