@@ -18,8 +18,7 @@ public class EndLengthen
     {
         // Moves the plane origin along the normal by distance; origin (0,0,0), normal (0,0,1),
         // distance 2 gives (0,0,2).
-        EndLengthen result = new(normal, origin + normal * distance, EndLengthenType.ExternallyLengthenedByOtherElements);
-        return result;
+        return new(normal, origin + normal * distance, EndLengthenType.ExternallyLengthenedByOtherElements);
     }
     public void SetSetting<T>(string key, T value)
     {
